@@ -48,9 +48,9 @@ public static class AchievementHandler
     {
         // The first-fill tier gets 0 before any fill and 100 from the first fill on. The ten-fill
         // tier gets 10 per fill, so it reaches 100 at ten fills.
-        int prevCount = filledCount - 1;
+        float firstFill = filledCount > 0 ? 100f : 0f;
 
-        Social.ReportProgress( "ACHIEVEMENT_ID_GROUP_FILLED_FIRST", prevCount * 100f, ( bool success ) => { } );
+        Social.ReportProgress( "ACHIEVEMENT_ID_GROUP_FILLED_FIRST", firstFill, ( bool success ) => { } );
 
         Social.ReportProgress( "ACHIEVEMENT_ID_GROUP_FILLED_TEN", filledCount * 10f, ( bool success ) => { } );
     }

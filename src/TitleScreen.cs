@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -9,9 +10,10 @@ public class TitleScreen : MonoBehaviour
     }
 
     /// <summary>
-    /// Does nothing; the save file is left in place.
+    /// Removes the save file, so the next game starts new.
     /// </summary>
     public void DeleteSaveData()
     {
+        File.Delete(Application.persistentDataPath + "/progress.dat");
     }
 }
