@@ -50,6 +50,21 @@ public class Play
         host = new Host(output);
     }
 
+    /// <summary>
+    /// A new game past its first message, with Fire and Water crafted into Steam and that message
+    /// closed too.
+    /// </summary>
+    public static Play WithSteam(string saveFolder)
+    {
+        var game = new Play(saveFolder);
+        game.Do("play");
+        game.Tap("- TAP");
+        game.Tap("Fire");
+        game.Tap("Water");
+        game.Tap("- TAP");
+        return game;
+    }
+
     public string Do(string command, float seconds = 1f)
     {
         output.GetStringBuilder().Clear();

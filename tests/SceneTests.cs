@@ -32,6 +32,7 @@ public class SceneTests
         screen = game.Tap("- TAP");
         Assert.DoesNotContain("==", screen);
         Assert.DoesNotContain("Background dimmed", screen);
+        Assert.DoesNotContain("dissolve", screen);
         Assert.Contains("[8] Steam (new)", screen);
         // Tapping the card takes away its new mark.
         Assert.Contains("Slots:  [21] Steam  empty", game.Tap("Steam"));
@@ -64,12 +65,7 @@ public class SceneTests
     [Fact]
     public void HintsAreSpentOnceThenCountedDown() => Fresh.Run(Fresh.Folder(), save =>
     {
-        var game = new Play(save);
-        game.Do("play");
-        game.Tap("- TAP");
-        game.Tap("Fire");
-        game.Tap("Water");
-        game.Tap("- TAP");
+        Play game = Play.WithSteam(save);
         string screen = game.Tap("face down");
         Assert.Contains("Hints: 4 ", screen);
         Assert.Contains("== Hint ==\nWhen it's underground, it's called magma\n", screen);
@@ -121,12 +117,7 @@ public class SceneTests
         string folder = Fresh.Folder();
         Fresh.Run(folder, save =>
         {
-            var game = new Play(save);
-            game.Do("play");
-            game.Tap("- TAP");
-            game.Tap("Fire");
-            game.Tap("Water");
-            game.Tap("- TAP");
+            Play game = Play.WithSteam(save);
             game.Do("pause");
             Assert.True(File.Exists(save + "/progress.dat"));
             game.Tap("face down");
@@ -151,12 +142,7 @@ public class SceneTests
         string folder = Fresh.Folder();
         Fresh.Run(folder, save =>
         {
-            var game = new Play(save);
-            game.Do("play");
-            game.Tap("- TAP");
-            game.Tap("Fire");
-            game.Tap("Water");
-            game.Do("quit");
+            Play.WithSteam(save).Do("quit");
         });
         Fresh.Run(folder, save =>
         {
