@@ -51,14 +51,22 @@ public class Play
     }
 
     /// <summary>
-    /// A new game past its first message, with Fire and Water crafted into Steam and that message
-    /// closed too.
+    /// A new game past its first message.
     /// </summary>
-    public static Play WithSteam(string saveFolder)
+    public static Play Started(string saveFolder)
     {
         var game = new Play(saveFolder);
         game.Do("play");
         game.Tap("- TAP");
+        return game;
+    }
+
+    /// <summary>
+    /// A started game with Fire and Water crafted into Steam and that message closed too.
+    /// </summary>
+    public static Play WithSteam(string saveFolder)
+    {
+        Play game = Started(saveFolder);
         game.Tap("Fire");
         game.Tap("Water");
         game.Tap("- TAP");

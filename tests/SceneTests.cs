@@ -19,9 +19,7 @@ public class SceneTests
     [Fact]
     public void CraftingDiscoversListsAndLightsTheResult() => Fresh.Run(Fresh.Folder(), save =>
     {
-        var game = new Play(save);
-        game.Do("play");
-        game.Tap("- TAP");
+        Play game = Play.Started(save);
         game.Tap("Fire");
         Assert.Contains("Slots:  [6] Fire  empty", game.screen);
         string screen = game.Tap("Water", 0.5f);
@@ -42,9 +40,7 @@ public class SceneTests
     [Fact]
     public void PairWithoutRecipeShakesAndClears() => Fresh.Run(Fresh.Folder(), save =>
     {
-        var game = new Play(save);
-        game.Do("play");
-        game.Tap("- TAP");
+        Play game = Play.Started(save);
         game.Tap("Fire");
         string screen = game.Tap("Air", 0.3f);
         Assert.Contains("Slots:  Fire (Shake)  Air (Shake)\n", screen);
@@ -55,9 +51,7 @@ public class SceneTests
     [Fact]
     public void TappingAFilledSlotEmptiesIt() => Fresh.Run(Fresh.Folder(), save =>
     {
-        var game = new Play(save);
-        game.Do("play");
-        game.Tap("- TAP");
+        Play game = Play.Started(save);
         Assert.Contains("Slots:  [6] Earth  empty\n", game.Tap("Earth"));
         Assert.Contains("Slots:  empty  empty\n", game.Do("6"));
     });
@@ -103,9 +97,7 @@ public class SceneTests
     [Fact]
     public void GroupHeaderFoldsAndUnfolds() => Fresh.Run(Fresh.Folder(), save =>
     {
-        var game = new Play(save);
-        game.Do("play");
-        game.Tap("- TAP");
+        Play game = Play.Started(save);
         string screen = game.Tap("Core Elements");
         Assert.Contains("[1] Core Elements 4/4 (blue)\nSlots:", screen);
         Assert.Contains("[2] Air (new)", game.Tap("Core Elements"));
