@@ -249,7 +249,7 @@ public static class ItemData {
 		{ ItemType.SMG, new Item("Submachine Gun", GroupType.Weapon, "A machine-powered behemoth that batters you with bullets") },
 		{ ItemType.Bayonet, new Item("Bayonet", GroupType.Weapon, "Bringing a knife to a gun fight") },
 		{ ItemType.TNT, new Item("TNT", GroupType.Weapon, "It's not quite a plastic explosive, but it'll blow up just fine") },
-		{ ItemType.Cannon, new Item("Cannon", GroupType.Weapon, "It's not quite a plastic explosive, but it'll blow up just fine") },
+		{ ItemType.Cannon, new Item("Cannon", GroupType.Weapon, "Gunpowder behind a heavy iron ball sends it flying") },
 		{ ItemType.Missile, new Item("Missile", GroupType.Weapon, "Wrap an explosive in a compact iron cover") },
 		{ ItemType.Nuke, new Item("Nuclear Missile", GroupType.Weapon, "A radioactive substance renders this weapon downright deadly") },
 		{ ItemType.Poison, new Item("Poison", GroupType.Weapon, "Slice open the world's deadliest fish at your peril") },

@@ -202,7 +202,6 @@ public static class RecipeData
         new Recipe(ItemType.Lye, ItemType.Ash, ItemType.Water),
         new Recipe(ItemType.Brick, ItemType.Clay, ItemType.Fire),
         new Recipe(ItemType.Concrete, ItemType.Flintstone, ItemType.Ash),
-        new Recipe(ItemType.Stick, ItemType.Wood, ItemType.Machine),
         new Recipe(ItemType.Rubber, ItemType.Tree, ItemType.Knife),
         new Recipe(ItemType.Rubber, ItemType.Balloon, ItemType.Knife),
         new Recipe(ItemType.Cotton, ItemType.Bush, ItemType.Knife),

@@ -291,7 +291,7 @@ public static class Progress
             {
                 obj = bin.Deserialize(file);
             }
-            catch (SerializationException)
+            catch (Exception)
             {
                 obj = null;
             }
