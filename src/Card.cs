@@ -38,8 +38,6 @@ public class Card : MonoBehaviour
         // Change the sprite and name to correspond for the type
         elementImage.sprite = ItemData.GetSprite(itemType);
         elementName.text = ItemData.GetName(itemType);
-        // This local is never read.
-        GroupType groupType = ItemData.GetGroup(itemType);
     }
 
     public delegate void CardClickEventHandler(ItemType itemType, bool isActive);
