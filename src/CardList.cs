@@ -45,7 +45,7 @@ public class CardList : MonoBehaviour
         // Gets all ItemTypes
         Array values = Enum.GetValues(typeof(ItemType));
 
-        // Generates list of all critters
+        // Generates list of all items
         Transform currentGroup = null;
         GroupType currentGroupType = GroupType.NONE;
 

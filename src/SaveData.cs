@@ -130,20 +130,20 @@ public static class Progress
     /// </summary>
     public static Dictionary<bool, List<ItemType>> CheckCards(ItemType firstType, ItemType secondType)
     {
-        // First we generate a list of possible critters from the input
-        List<ItemType> critters = RecipeData.CheckInputs(firstType, secondType);
+        // First we generate a list of possible crafted items from the input
+        List<ItemType> craftedItems = RecipeData.CheckInputs(firstType, secondType);
         // If the list is empty then the recipe is invalid, so we return null
-        if (critters.Count == 0)
+        if (craftedItems.Count == 0)
         {
             return null;
         }
 
-        // If there are any valid critters we separate them into two lists,
-        // depending on whether those critters are already discovered or not
+        // If there are any valid crafted items we separate them into two lists,
+        // depending on whether those items are already discovered or not
         Dictionary<bool, List<ItemType>> resultLists = new Dictionary<bool, List<ItemType>>();
         resultLists.Add(false, new List<ItemType>());
         resultLists.Add(true, new List<ItemType>());
-        foreach (ItemType itemType in critters)
+        foreach (ItemType itemType in craftedItems)
         {
             if (CheckItemFound(itemType))
             {
