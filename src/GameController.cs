@@ -28,9 +28,9 @@ public class GameController : MonoBehaviour
     public long lastHintUse { get; private set; }
 
     /// <summary>
-    /// Milliseconds, not DateTime ticks: 1800000 ms is 30 minutes per regenerated hint.
+    /// 1800000 ms is 30 minutes per regenerated hint.
     /// </summary>
-    const long hintWaitTicks = 1800000;
+    const long hintWaitMilliseconds = 1800000;
 
     public static GameController instance;
 
@@ -64,14 +64,14 @@ public class GameController : MonoBehaviour
     {
         // Wall-clock milliseconds, so hints keep regenerating while the game is closed, and a
         // changed device clock shifts them.
-        long ticks = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
+        long now = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
         // A loop rather than an if, so a long absence grants several hints in one frame; adding
         // one interval per hint keeps the leftover time, e.g. 75 minutes away gives two hints with
         // 15 minutes already counted toward the third.
-        while (HintCounter.instance.hintCount < 5 && ticks - lastHintUse > hintWaitTicks)
+        while (HintCounter.instance.hintCount < 5 && now - lastHintUse > hintWaitMilliseconds)
         {
             HintCounter.instance.GainHint();
-            lastHintUse += hintWaitTicks;
+            lastHintUse += hintWaitMilliseconds;
         }
     }
 
@@ -81,9 +81,9 @@ public class GameController : MonoBehaviour
     /// </summary>
     public string GetRemainingHintTime()
     {
-        long ticks = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
-        long leftoverTicks = hintWaitTicks - (ticks - lastHintUse);
-        int seconds = (int)(leftoverTicks / 1000);
+        long now = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
+        long leftoverMilliseconds = hintWaitMilliseconds - (now - lastHintUse);
+        int seconds = (int)(leftoverMilliseconds / 1000);
         int minutes = seconds / 60;
         int leftoverSeconds = seconds % 60;
         return minutes.ToString("00") + ":" + leftoverSeconds.ToString("00");
